@@ -1,3 +1,4 @@
+using NeoSharp;
 using System;
 using System.Runtime.InteropServices;
 
@@ -102,6 +103,9 @@ public class InputContext : IDisposable {
   internal InputContext(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public InputContext() : this(NeoSharpPINVOKE.new_InputContext(), true) {
   }
 
   internal static HandleRef getCPtr(InputContext obj) {

@@ -1,3 +1,4 @@
+using NeoSharp;
 using System;
 using System.Runtime.InteropServices;
 
@@ -12,6 +13,9 @@ public class PhysicsContext : IDisposable {
   internal PhysicsContext(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public PhysicsContext() : this(NeoSharpPINVOKE.new_PhysicsContext(), true) {
   }
 
   internal static HandleRef getCPtr(PhysicsContext obj) {

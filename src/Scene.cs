@@ -1,3 +1,4 @@
+using NeoSharp;
 /// <summary>
 /// Managed handle to a native scene. It frees the native object only when swigCMemOwn is true, so
 /// wrappers that the scene hands out (created with false) never delete what the scene still holds.

@@ -11,6 +11,9 @@ public class ScriptContext : System.IDisposable {
     swigCPtr = new System.Runtime.InteropServices.HandleRef(this, cPtr);
   }
 
+  public ScriptContext() : this(NeoSharpPINVOKE.new_ScriptContext(), true) {
+  }
+
   internal static System.Runtime.InteropServices.HandleRef getCPtr(ScriptContext obj) {
     return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr;
   }

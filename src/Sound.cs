@@ -1,3 +1,4 @@
+using NeoSharp;
 /// <summary>
 /// Managed handle to a native sound sample buffer.
 /// </summary>

@@ -1,3 +1,4 @@
+using NeoSharp;
 /// <summary>
 /// Managed handle to the native audio backend. Buffer and source ids are plain uints that this
 /// wrapper does not track.
@@ -9,6 +10,9 @@ public class SoundContext : System.IDisposable {
   internal SoundContext(System.IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
     swigCPtr = new System.Runtime.InteropServices.HandleRef(this, cPtr);
+  }
+
+  public SoundContext() : this(NeoSharpPINVOKE.new_SoundContext(), true) {
   }
 
   internal static System.Runtime.InteropServices.HandleRef getCPtr(SoundContext obj) {

@@ -1,3 +1,4 @@
+using NeoSharp;
 using System;
 using System.Runtime.InteropServices;
 
