@@ -92,7 +92,7 @@ static Matrix4x4 matMul(const Matrix4x4& a, const Matrix4x4& b) {
   return r;
 }
 
-static Matrix4x4 worldMatrix(const Object3d* o) {
+Matrix4x4 worldMatrix(const Object3d* o) {
   return o->parent ? matMul(worldMatrix(o->parent), localMatrix(o)) : localMatrix(o);
 }
 
@@ -121,8 +121,6 @@ Matrix4x4 inverseMatrix(const Matrix4x4& a) {
   r.m[12] = -t.x, r.m[13] = -t.y, r.m[14] = -t.z, r.m[15] = 1;
   return r;
 }
-
-Matrix4x4 objectWorldMatrix(const Object3d* o) { return worldMatrix(o); }
 
 // Object3d
 Object3d::~Object3d() {

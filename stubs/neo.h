@@ -44,7 +44,8 @@ bool readPngSize(const char* path, unsigned* width, unsigned* height, unsigned* 
 struct Object3d;
 Quaternion quatAxisAngle(Vector3 axis, float degrees);
 Quaternion quatMul(Quaternion a, Quaternion b);
-Matrix4x4 objectWorldMatrix(const Object3d* o);
+// The object's matrix combined with its parents'.
+Matrix4x4 worldMatrix(const Object3d* o);
 Matrix4x4 inverseMatrix(const Matrix4x4& m);
 Vector3 transform(const Matrix4x4& m, Vector3 v, float w);
 

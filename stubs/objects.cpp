@@ -114,7 +114,7 @@ SETGET(OCamera, unsigned, sceneLayer, setSceneLayer, getSceneLayer)
 SETGET(OCamera, void*, renderColorTexture, setRenderColorTexture, getRenderColorTexture)
 SETGET(OCamera, void*, renderDepthTexture, setRenderDepthTexture, getRenderDepthTexture)
 // Enabling makes the camera current: its view matrix becomes the inverse of its world matrix.
-API void OCamera_enable(OCamera* c) { c->view = inverseMatrix(objectWorldMatrix(c)); }
+API void OCamera_enable(OCamera* c) { c->view = inverseMatrix(worldMatrix(c)); }
 API Matrix4x4* OCamera_getCurrentViewMatrix(OCamera* c) { return &c->view; }
 API Matrix4x4* OCamera_getCurrentProjMatrix(OCamera* c) { return &c->proj; }
 API int* OCamera_getCurrentViewport(OCamera* c) { return c->viewport; }
