@@ -10,8 +10,8 @@ static unsigned handOut(unsigned& next, unsigned* id) {
   return next++;
 }
 
-template <class T> static T* find(std::map<unsigned, T>& items, unsigned id) {
-  auto it = items.find(id);
+template <class K, class T> static T* find(std::map<K, T>& items, const K& key) {
+  auto it = items.find(key);
   return it == items.end() ? nullptr : &it->second;
 }
 
@@ -363,11 +363,6 @@ struct InputContext {
   std::map<int, Touch> touches;
 };
 
-template <class T> static T* named(std::map<std::string, T>& items, const char* name) {
-  auto it = items.find(str(name));
-  return it == items.end() ? nullptr : &it->second;
-}
-
 API InputContext* new_InputContext() { return new InputContext(); }
 API void delete_InputContext(InputContext* c) { delete c; }
 API void InputContext_createKey(InputContext* c, const char* name) { c->keys[str(name)]; }
@@ -375,20 +370,20 @@ API void InputContext_createAxis__SWIG_0(InputContext* c, const char* name, int 
 API void InputContext_createAxis__SWIG_1(InputContext* c, const char* name) { InputContext_createAxis__SWIG_0(c, name, 0); }
 API void InputContext_createProperty(InputContext* c, const char* name) { c->properties[str(name)]; }
 API void InputContext_downKey(InputContext* c, const char* name) {
-  Key* k = named(c->keys, name);
+  Key* k = find(c->keys, str(name));
   if (k && !k->pressed) k->pressed = k->down = 1;
 }
 API void InputContext_upKey(InputContext* c, const char* name) {
-  Key* k = named(c->keys, name);
+  Key* k = find(c->keys, str(name));
   if (k && k->pressed) k->pressed = 0, k->up = 1;
 }
-API int InputContext_isKeyPressed(InputContext* c, const char* name) { Key* k = named(c->keys, name); return k && k->pressed; }
-API int InputContext_onKeyDown(InputContext* c, const char* name) { Key* k = named(c->keys, name); return k && k->down; }
-API int InputContext_onKeyUp(InputContext* c, const char* name) { Key* k = named(c->keys, name); return k && k->up; }
-API void InputContext_setAxis(InputContext* c, const char* name, float v) { if (Axis* a = named(c->axes, name)) a->value = v; }
-API float InputContext_getAxis(InputContext* c, const char* name) { Axis* a = named(c->axes, name); return a ? a->value : 0; }
-API void InputContext_setProperty(InputContext* c, const char* name, int v) { if (int* p = named(c->properties, name)) *p = v; }
-API int InputContext_getProperty(InputContext* c, const char* name) { int* p = named(c->properties, name); return p ? *p : 0; }
+API int InputContext_isKeyPressed(InputContext* c, const char* name) { Key* k = find(c->keys, str(name)); return k && k->pressed; }
+API int InputContext_onKeyDown(InputContext* c, const char* name) { Key* k = find(c->keys, str(name)); return k && k->down; }
+API int InputContext_onKeyUp(InputContext* c, const char* name) { Key* k = find(c->keys, str(name)); return k && k->up; }
+API void InputContext_setAxis(InputContext* c, const char* name, float v) { if (Axis* a = find(c->axes, str(name))) a->value = v; }
+API float InputContext_getAxis(InputContext* c, const char* name) { Axis* a = find(c->axes, str(name)); return a ? a->value : 0; }
+API void InputContext_setProperty(InputContext* c, const char* name, int v) { if (int* p = find(c->properties, str(name))) *p = v; }
+API int InputContext_getProperty(InputContext* c, const char* name) { int* p = find(c->properties, str(name)); return p ? *p : 0; }
 
 static void touch(InputContext* c, int id, Vector2* point, int phase) {
   NEED(point);
