@@ -249,7 +249,7 @@ API void Scene_prepareConstraints(Scene* s, OEntity* e) {
   c->constraintId = s->nextPhysicsId++;
   for (Object3d* o : s->entities) {
     OEntity* p = static_cast<OEntity*>(o);
-    if (p->name == c->parentName && p->physics) c->parentObjectId = p->physics->collisionObjectId;
+    if (!c->parentName.empty() && p->name == c->parentName && p->physics) c->parentObjectId = p->physics->collisionObjectId;
   }
 }
 API void Scene_preparePhysics(Scene* s) {

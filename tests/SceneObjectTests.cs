@@ -164,6 +164,7 @@ public class SceneObjectTests {
     Assert.NotEqual(0u, runner.getPhysicsProperties().getShapeId());
     Assert.NotEqual(0u, runner.getPhysicsProperties().getCollisionObjectId());
     Assert.NotEqual(0u, tie.constraintId);
+    Assert.Equal(0u, tie.parentObjectId);
     Assert.False(runner.isColliding());
     Assert.Equal(1u, scene.getSoundsNumber());
     Assert.Equal(scene.getSoundByIndex(0).getType(), scene.addNewSound(scene.getSoundByIndex(0)).getType());
