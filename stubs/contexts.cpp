@@ -10,11 +10,6 @@ static unsigned handOut(unsigned& next, unsigned* id) {
   return next++;
 }
 
-template <class K, class T> static T* find(std::map<K, T>& items, const K& key) {
-  auto it = items.find(key);
-  return it == items.end() ? nullptr : &it->second;
-}
-
 // Physics: objects, shapes and constraints are kept, but there is no solver: a simulation step
 // moves nothing, and collision and ray tests find nothing.
 struct PhysicsObject {
@@ -396,8 +391,8 @@ API void InputContext_updateTouch(InputContext* c, int id, Vector2* p) { touch(c
 API void InputContext_endTouch(InputContext* c, int id, Vector2* p) { touch(c, id, p, TOUCH_END); }
 API void InputContext_cancelTouch(InputContext* c, int id, Vector2* p) { touch(c, id, p, TOUCH_CANCEL); }
 static Touch touchOf(InputContext* c, int id) {
-  auto it = c->touches.find(id);
-  return it == c->touches.end() ? Touch() : it->second;
+  Touch* t = find(c->touches, id);
+  return t ? *t : Touch();
 }
 API Vector2* InputContext_getTouchPosition(InputContext* c, int id) { return new Vector2(touchOf(c, id).position); }
 API Vector2* InputContext_getLastTouchPosition(InputContext* c, int id) { return new Vector2(touchOf(c, id).last); }

@@ -155,8 +155,8 @@ API void Object3d_unlinkChildren(Object3d* o) {
 }
 API void Object3d_setAttribute(Object3d* o, const char* name, void* variable) { NEED(variable); o->attributes[str(name)] = variable; }
 API void* Object3d_getAttribute(Object3d* o, const char* name) {
-  auto it = o->attributes.find(str(name));
-  return it == o->attributes.end() ? nullptr : it->second;
+  void** v = find(o->attributes, str(name));
+  return v ? *v : nullptr;
 }
 // Rotated: by the world matrix's rotation and scale; uniform: by the world rotation alone.
 API Vector3* Object3d_getRotatedVector(Object3d* o, Vector3* v) { NEEDR(v, nullptr); return new Vector3(transform(worldMatrix(o), *v, 0)); }

@@ -197,8 +197,8 @@ API unsigned* SubMesh_getVBOid2(SubMesh* m) { return &m->vbo2; }
 API void SubMesh_setMapChannelOffset(SubMesh* m, unsigned channel, unsigned offset) { m->mapChannels[channel] = offset; }
 API int SubMesh_isMapChannelExist(SubMesh* m, unsigned channel) { return m->mapChannels.count(channel) > 0; }
 API unsigned SubMesh_getMapChannelOffset(SubMesh* m, unsigned channel) {
-  auto it = m->mapChannels.find(channel);
-  return it == m->mapChannels.end() ? 0 : it->second;
+  unsigned* offset = find(m->mapChannels, channel);
+  return offset ? *offset : 0;
 }
 API std::map<unsigned, unsigned>* SubMesh_getMapChannelOffsets(SubMesh* m) { return &m->mapChannels; }
 API void SubMesh_clearMapChannelOffset(SubMesh* m) { m->mapChannels.clear(); }

@@ -28,6 +28,11 @@ char* dupString(const std::string& s);
 inline std::string str(const char* s) { return s ? s : ""; }
 // Width and height from a PNG file's header; false when the file is not a readable PNG.
 bool readPngSize(const char* path, unsigned* width, unsigned* height, unsigned* components);
+// The value filed under key, or null.
+template <class K, class T> T* find(std::map<K, T>& items, const K& key) {
+  auto it = items.find(key);
+  return it == items.end() ? nullptr : &it->second;
+}
 
 // A null value or reference argument: raise the pending exception and do nothing.
 #define NEED(p) if (!(p)) { argNull(#p " is null"); return; }
