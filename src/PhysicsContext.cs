@@ -3,8 +3,8 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Handle to a native physics world. There is no public constructor, so instances only come from
-/// native pointers, with the ownership given there.
+/// Handle to a native physics world. The public constructor makes a world this wrapper owns; other
+/// instances come from native pointers, with the ownership given there.
 /// </summary>
 public class PhysicsContext : IDisposable {
   private HandleRef swigCPtr;

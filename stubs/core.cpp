@@ -141,7 +141,13 @@ void Object3d::linkTo(Object3d* p) {
 }
 
 API Object3d* new_Object3d__SWIG_0() { return new Object3d(); }
-API Object3d* new_Object3d__SWIG_1(Object3d* o) { NEEDR(o, nullptr); return new Object3d(*o); }
+// A copy made as a plain object takes the values of any kind of object but is of no other kind.
+API Object3d* new_Object3d__SWIG_1(Object3d* o) {
+  NEEDR(o, nullptr);
+  Object3d* copy = new Object3d(*o);
+  copy->type = TYPE_OBJECT;
+  return copy;
+}
 API void delete_Object3d(Object3d* o) { delete o; }
 API void Object3d_updateMatrix(Object3d* o) { o->matrix = worldMatrix(o); o->dirty = 0; }
 API void Object3d_computeLocalMatrix(Object3d* o) { o->matrix = localMatrix(o); }
@@ -250,7 +256,7 @@ API void Scene_deleteObject(Scene* s, Object3d* o) {
   delete o;
 }
 API Object3d* Scene_addNewGroup__SWIG_0(Scene* s) { return s->add(new Object3d(), s->objects); }
-API Object3d* Scene_addNewGroup__SWIG_1(Scene* s, Object3d* o) { NEEDR(o, nullptr); return s->add(new Object3d(*o), s->objects); }
+API Object3d* Scene_addNewGroup__SWIG_1(Scene* s, Object3d* o) { NEEDR(o, nullptr); return s->add(new_Object3d__SWIG_1(o), s->objects); }
 
 static Object3d* byName(const std::vector<Object3d*>& list, const char* name) {
   for (Object3d* o : list)

@@ -36,6 +36,8 @@ public class SceneObjectTests {
 
     using OCamera copy = new OCamera(camera);
     Assert.Equal(75f, copy.getFov());
+    using Object3d plain = new Object3d(camera), blank = new Object3d();
+    Assert.Equal(blank.getType(), plain.getType());
   }
 
   [Fact]
