@@ -15,7 +15,7 @@ public class Sprite : Widget {
   public Sprite(uint x, uint y, uint width, uint height, string texture, string label) : this(NeoSharpPINVOKE.new_Sprite(x, y, width, height, texture, label), true) {
   }
 
-  internal static new HandleRef getCPtr(Sprite obj) {
+  internal static HandleRef getCPtr(Sprite obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
